@@ -19,7 +19,7 @@ class Example {
 			for (int i = 0; i < frames; i++) {
 				MonoBehaviour.runFrame (0.02f);
 			}
-			Console.WriteLine ($"{step}: nos {car.nosSprite.fillAmount:F3} {(car.nos.activeSelf ? "on" : "off")}, speed {car.rigidbody.velocity.Z:F1}, mover at {mover.transform.position.X:F1}");
+			Console.WriteLine ($"{step}: nos {car.nosSprite.fillAmount:F3} {(car.nos.activeSelf ? "on" : "off")}, speed {car.gameObject.rigidbody.velocity.Z:F1}, mover at {mover.transform.position.X:F1}");
 		}
 	}
 }

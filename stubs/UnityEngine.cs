@@ -19,7 +19,7 @@ namespace UnityEngine {
 		bool started;
 		public GameObject gameObject = new GameObject ();
 		public Transform transform => gameObject.transform;
-		public Rigidbody rigidbody => gameObject.rigidbody;
+		public T GetComponent<T> () => (T)(object)gameObject.rigidbody;
 
 		public MonoBehaviour () => scene.Add (this);
 
