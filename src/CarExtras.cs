@@ -57,7 +57,7 @@ public class CarExtras : MonoBehaviour {
 		Debug.Log ("Isnosstarted"+isNosStarted);
 		if (isNosStarted) {
 			yield return new WaitForSeconds (0.1f);
-			GetComponent<Rigidbody>().AddForce (gameObject.transform.forward * 40f, ForceMode.Acceleration);
+			GetComponent<Rigidbody> ().AddForce (gameObject.transform.forward * 40f, ForceMode.Acceleration);
 			Debug.Log ("Nossing");
 			// Restarts itself every 0.1 s while boosting, which gives the repeated pushes.
 			StartCoroutine("nosFunc");
